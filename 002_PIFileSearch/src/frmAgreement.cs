@@ -1,0 +1,47 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+
+namespace PI_FileSearch
+{
+    public partial class frmAgreement : MyForm
+    {
+        public frmAgreement(MainForm parent, string header, string title,string agreementFile):base(parent)
+        {
+            InitializeComponent();
+            lblTitle.Text = title;
+            this.Text = header;
+            // The agreement file is read during construction, so a missing file makes the
+            // constructor throw.
+            using (StreamReader srLog = new StreamReader(agreementFile))
+            {
+                rtAgreement.Text = srLog.ReadToEnd();
+                srLog.Close();
+            }
+           
+        }
+
+        public override void DialogStrings()
+        {
+            base.DialogStrings();
+            this.Text = _X("Agreement");
+            chkIAgree.Text = _X("I agree");
+            btnAccept.Text = _X("Accept");
+            btnCancel.Text = _X("Cancel");
+        }
+
+        private void btnAccept_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.OK;
+            this.Close();
+        }
+
+        /// <summary>
+        /// The Designer starts Accept disabled. It stays usable only while the box is ticked.
+        /// </summary>
+        private void chkIAgree_Click(object sender, EventArgs e)
+        {
+            btnAccept.Enabled = chkIAgree.Checked;
+        }
+    }
+}
