@@ -91,6 +91,10 @@ namespace PI_FileSearch.Tests
             Assert.Equal(new[] { "old.txt", "report.TXT" }, Names(search.DocFileList));
             Assert.Single(search.ImgFileList);
             Assert.Single(search.VideoFileList);
+
+            search = new Search(TextValidationTests.KeywordFile, "PI");
+            search.StartSearch();
+            Assert.Empty(search.DocFileList);
         }
     }
 }

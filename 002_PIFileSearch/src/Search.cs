@@ -18,9 +18,9 @@ namespace PI_FileSearch
         int _lastAccessed = 0;
         string[] _folderException = null;
 
-        List<string> _lsDoc;
-        List<string> _lsImg;
-        List<string> _lsVideo;
+        List<string> _lsDoc = new List<string>();
+        List<string> _lsImg = new List<string>();
+        List<string> _lsVideo = new List<string>();
 
         int _docMinSize;
         int _imgMinSize;
