@@ -18,9 +18,9 @@ namespace PI_FileSearch
         int _lastAccessed = 0;
         string[] _folderException = null;
 
-        List<string> _lsDoc = new List<string>();
-        List<string> _lsImg = new List<string>();
-        List<string> _lsVideo = new List<string>();
+        List<string> _lsDoc;
+        List<string> _lsImg;
+        List<string> _lsVideo;
 
         int _docMinSize;
         int _imgMinSize;
@@ -32,6 +32,9 @@ namespace PI_FileSearch
         {
             _docValidate = new TextValidation(keyWordFile, category);
             _imgValidate = new ImageValidation();
+            _lsDoc = new List<string>();
+            _lsImg = new List<string>();
+            _lsVideo = new List<string>();
         }
         public Search(string keywordFile, string category, string drive, string docExt, string imgExt, string videoExt, string folderExcp, int lastAccess, int docMinSize, int imgMinSize, int videoMinSize) :
             this(keywordFile, category)
@@ -48,9 +51,6 @@ namespace PI_FileSearch
             _videoExt.AddRange(videoExt.ToUpper().Split(','));            
             _folderException = folderExcp.ToUpper().Split(',');
             _lastAccessed = lastAccess;
-            _lsDoc = new List<string>();
-            _lsImg = new List<string>();
-            _lsVideo = new List<string>();
             _docMinSize = docMinSize;
             _imgMinSize = imgMinSize;
             _videoMinSize = videoMinSize;
