@@ -13,10 +13,10 @@ namespace PI_FileSearch
             this.Text = header;
             // The agreement file is read during construction, so a missing file makes the
             // constructor throw.
-            using (StreamReader srLog = new StreamReader(agreementFile))
+            using (StreamReader srAgreement = new StreamReader(agreementFile))
             {
-                rtAgreement.Text = srLog.ReadToEnd();
-                srLog.Close();
+                rtAgreement.Text = srAgreement.ReadToEnd();
+                srAgreement.Close();
             }
            
         }
