@@ -23,7 +23,7 @@ namespace PI_FileSearch
         /// <summary>
         /// The text to show. The program holds no string table, so it is the text unchanged.
         /// </summary>
-        protected string _X(string text)
+        protected string Translate(string text)
         {
             return text;
         }

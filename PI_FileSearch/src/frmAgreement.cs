@@ -24,10 +24,10 @@ namespace PI_FileSearch
         public override void DialogStrings()
         {
             base.DialogStrings();
-            this.Text = _X("Agreement");
-            chkIAgree.Text = _X("I agree");
-            btnAccept.Text = _X("Accept");
-            btnCancel.Text = _X("Cancel");
+            this.Text = Translate("Agreement");
+            chkIAgree.Text = Translate("I agree");
+            btnAccept.Text = Translate("Accept");
+            btnCancel.Text = Translate("Cancel");
         }
 
         private void btnAccept_Click(object sender, EventArgs e)
