@@ -17,7 +17,7 @@ namespace TextValidator
             {
                 using (StreamReader reader = new StreamReader(keyFileName))
                 {
-                    Encryption.Encryptor decription = new Encryption.Encryptor();
+                    Encryption.Encryptor decryptor = new Encryption.Encryptor();
 
                     string data = string.Empty;
                     string encrypText = string.Empty;
@@ -28,7 +28,7 @@ namespace TextValidator
                         {
                             continue;
                         }
-                        data = decription.Decrypt(encrypText, PASSWORD);
+                        data = decryptor.Decrypt(encrypText, PASSWORD);
 
                         string[] segments = data.Split('~');
                         // Only lines that decrypt to exactly three tilde-separated fields are
